@@ -1,0 +1,15 @@
+// Does the game's part: wakes the plugin, then an item database with one item for each stack limit given.
+using LanraLio;
+using UnityEngine;
+
+new StackPlusPlugin().SendMessage("Awake");
+var db = new ObjectDB();
+foreach (var limit in args)
+{
+    var item = new ItemDrop();
+    item.m_itemData.m_shared.m_maxStackSize = int.Parse(limit);
+    db.m_items.Add(new GameObject { components = { item } });
+}
+db.SendMessage("Awake");
+foreach (var unsur in db.m_items)
+    System.Console.WriteLine(unsur.GetComponent<ItemDrop>().m_itemData.m_shared.m_maxStackSize);
