@@ -1,4 +1,4 @@
-// Does the game's part: wakes the plugin, then an item database with one item for each stack limit given.
+// Does the game's part: wakes the plugin, then an item database with one item per stack limit given.
 using LanraLio;
 using UnityEngine;
 
@@ -12,4 +12,4 @@ foreach (var limit in args)
 }
 db.SendMessage("Awake");
 foreach (var unsur in db.m_items)
-    System.Console.WriteLine(unsur.GetComponent<ItemDrop>().m_itemData.m_shared.m_maxStackSize);
+    Console.WriteLine(unsur.GetComponent<ItemDrop>().m_itemData.m_shared.m_maxStackSize);

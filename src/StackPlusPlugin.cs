@@ -24,6 +24,7 @@ namespace LanraLio
 
         public static ConfigEntry<bool> ModAktif;
         public static ConfigEntry<int> StackCarpani;
+        private static readonly Dictionary<ItemDrop, int> asilLimit = new Dictionary<ItemDrop, int>();
 
         private void Awake()
         {
@@ -55,7 +56,8 @@ namespace LanraLio
                 if (item != null && item.m_itemData.m_shared.m_maxStackSize > 1)
                 {
                     // Orijinal limiti carpanla artirıyoruz
-                    item.m_itemData.m_shared.m_maxStackSize *= carpan;
+                    asilLimit.TryAdd(item, item.m_itemData.m_shared.m_maxStackSize);
+                    item.m_itemData.m_shared.m_maxStackSize = asilLimit[item] * carpan;
                 }
             }
         }

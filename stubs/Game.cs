@@ -1,6 +1,4 @@
-// Stand-in for the Unity engine and the game's item database.
-using System.Collections.Generic;
-using System.Linq;
+// Stand-in for Unity and the game's item database.
 using System.Reflection;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
-// Stand-in for BepInEx, HarmonyX's PatchAll(Type) and the core plugin's settings menu.
-using System;
+// Stand-in for BepInEx, HarmonyX's PatchAll(Type) and the core plugin's menu.
 using BepInEx.Configuration;
 
 namespace BepInEx

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using LanraLio;
 using UnityEngine;
 using Xunit;
@@ -14,13 +12,13 @@ public class StackPlusPluginTests
         new StackPlusPlugin().SendMessage("Awake");
     }
 
-    static int Wake(int limit)
+    static int Wake(int limit, int wakes = 1)
     {
         var item = new ItemDrop();
         item.m_itemData.m_shared.m_maxStackSize = limit;
         var db = new ObjectDB();
         db.m_items.Add(new GameObject { components = { item } });
-        db.SendMessage("Awake");
+        for (; wakes > 0; wakes--) db.SendMessage("Awake");
         return item.m_itemData.m_shared.m_maxStackSize;
     }
 
@@ -31,7 +29,7 @@ public class StackPlusPluginTests
     [Fact]
     public void DatabaseWakeMultipliesStackableItems()
     {
-        Assert.Equal(250, Wake(50));
+        Assert.Equal(250, Wake(50, 2));
         Assert.Equal(1, Wake(1));
         new ObjectDB { m_items = null }.SendMessage("Awake");
         StackPlusPlugin.StackCarpani.Value = 3;
