@@ -11,5 +11,5 @@ foreach (var limit in args)
     db.m_items.Add(new GameObject { components = { item } });
 }
 db.SendMessage("Awake");
-foreach (var unsur in db.m_items)
-    Console.WriteLine(unsur.GetComponent<ItemDrop>().m_itemData.m_shared.m_maxStackSize);
+foreach (var prefab in db.m_items)
+    Console.WriteLine(prefab.GetComponent<ItemDrop>().m_itemData.m_shared.m_maxStackSize);

@@ -48,9 +48,9 @@ namespace LanraLio
             if (!ModAktif.Value || __instance.m_items == null) return;
 
             int carpan = StackCarpani.Value;
-            foreach (GameObject unsurInfo in __instance.m_items)
+            foreach (GameObject prefab in __instance.m_items)
             {
-                ItemDrop item = unsurInfo.GetComponent<ItemDrop>();
+                ItemDrop item = prefab.GetComponent<ItemDrop>();
                 // Items with a limit of 1 stay unstackable, while a limit of 50 with the default 5
                 // becomes 250.
                 if (item != null && item.m_itemData.m_shared.m_maxStackSize > 1)
